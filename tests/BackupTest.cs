@@ -1,0 +1,26 @@
+using LorsaRix.Common;
+using System.IO;
+using Xunit;
+
+public class BackupTest
+{
+	[Fact]
+	public void BackupSavesAttachmentsOfEachFolder()
+	{
+		var output = Path.GetTempFileName() + ".d";
+		var form = new MergeForm();
+		form.Server.Text = "localhost";
+		form.Port.Text = "143";
+		form.UserName.Text = "tester";
+		form.Password.Text = "wrong";
+		form.Output.Text = output;
+		form.Show();
+		form.BackupButton.PerformClick();
+		Assert.Contains("Authentication failed", form.Status.Text);
+		form.Password.Text = "secret";
+		form.BackupButton.PerformClick();
+		Assert.Equal("Backup done", form.Status.Text);
+		Assert.Equal(10, Directory.GetFiles(Path.Combine(output, "Inbox")).Length);
+		Assert.Equal("w.txt", File.ReadAllText(Path.Combine(output, "Work", "w.txt")).Trim());
+	}
+}
