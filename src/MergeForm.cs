@@ -15,7 +15,6 @@ namespace LorsaRix.Common
 		public TextBox Server, Port, UserName, Password, Output;
 		public Button BackupButton = new Button { Text = "Backup" };
 		public Label Status = new Label { AutoSize = true };
-
 		public MergeForm()
 		{
 			Text = "ImapBackupAttachment";
@@ -31,7 +30,6 @@ namespace LorsaRix.Common
 			panel.Controls.Add(BackupButton);
 			panel.Controls.Add(Status);
 		}
-
 		TextBox Field(string name)
 		{
 			var box = new TextBox { Width = 250 };
@@ -39,7 +37,6 @@ namespace LorsaRix.Common
 			panel.Controls.Add(box);
 			return box;
 		}
-
 		void Backup(object sender, EventArgs e)
 		{
 			try

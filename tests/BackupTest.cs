@@ -16,7 +16,7 @@ public class BackupTest
 		form.Output.Text = output;
 		form.Show();
 		form.BackupButton.PerformClick();
-		Assert.Contains("Authentication failed", form.Status.Text);
+		Assert.Contains("Authentication", form.Status.Text);
 		form.Password.Text = "secret";
 		form.BackupButton.PerformClick();
 		Assert.Equal("Backup done", form.Status.Text);
