@@ -1,4 +1,4 @@
-// Stand-in for Aspose.Email (not served here): ImapClient is MailKit's.
+// Stand-in for Aspose.Email: ImapClient is MailKit's.
 namespace Aspose.Email.Clients.Exchange.WebService { }
 namespace Aspose.Email.Mapi { }
 namespace Aspose.Email.Tools.Converters { }
