@@ -44,13 +44,13 @@ namespace LorsaRix.Common
 				var imap = Program.Globalimap = new ImapClient();
 				imap.Connect(Server.Text, int.Parse(Port.Text));
 				imap.Authenticate(UserName.Text, Password.Text);
-				foreach (var folder in imap.GetFolders(imap.PersonalNamespaces[0]))
+				foreach (var folder in imap.GetFolders(imap.PersonalNamespaces[0]).Where(f => !f.Attributes.HasFlag(FolderAttributes.NoSelect)))
 				{
 					folder.Open(FolderAccess.ReadOnly);
-					var dir = Directory.CreateDirectory(Path.Combine(Output.Text, folder.Name.ToTitleCase())).FullName;
-					for (int i = 0; i < folder.Count && (Program.isValid == 1 || i < Program.MaxItems); i++)
+					var dir = Directory.CreateDirectory(Path.Combine(Output.Text, folder.FullName.ToTitleCase())).FullName;
+					for (int i = 0, n = 0; i < folder.Count && (Program.isValid == 1 || i < Program.MaxItems); i++)
 						foreach (var part in folder.GetMessage(i).Attachments.OfType<MimePart>())
-							using (var file = File.Create(Path.Combine(dir, part.FileName)))
+							using (var file = File.Create(Path.Combine(dir, $"{n++}-{Path.GetFileName(part.FileName)}")))
 								part.Content.DecodeTo(file);
 				}
 				imap.Disconnect(true);

@@ -7,7 +7,7 @@ public class BackupTest
 	[Fact]
 	public void BackupSavesAttachmentsOfEachFolder()
 	{
-		var output = Path.GetTempFileName() + ".d";
+		var output = Path.GetRandomFileName();
 		var form = new MergeForm();
 		form.Server.Text = "localhost";
 		form.Port.Text = "143";
@@ -21,6 +21,6 @@ public class BackupTest
 		form.BackupButton.PerformClick();
 		Assert.Equal("Backup done", form.Status.Text);
 		Assert.Equal(10, Directory.GetFiles(Path.Combine(output, "Inbox")).Length);
-		Assert.Equal("w.txt", File.ReadAllText(Path.Combine(output, "Work", "w.txt")).Trim());
+		Assert.Equal("w.txt", File.ReadAllText(Path.Combine(output, "A", "Work", "0-w.txt")).Trim());
 	}
 }
